@@ -1,0 +1,10 @@
+namespace WcfDailyWorkEntry
+{
+        public class ReturnClass
+        {
+            public ReturnClass()
+            {
+              
+            }
+        }
+}

@@ -1,0 +1,13 @@
+namespace WcfDailyWorkEntry
+{
+        public class returndbmlStatus
+        {
+
+            #region Class Properties
+            public dbmlStatus objdbmlStatus = new dbmlStatus();
+
+
+            #endregion
+
+        }
+}
