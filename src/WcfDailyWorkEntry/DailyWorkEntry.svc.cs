@@ -1277,12 +1277,12 @@ namespace WcfDailyWorkEntry
                 cmd = dbCommon.GetStoredProcCommand("Transaction.GetrptDailyWorkEntryEmpolyeeWise", EmployeeId, FromDate, ToDate);
                 dbCommon.LoadDataSet(cmd, ds, "DailyWorkEntryReport");
 
-                ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise> objreturndbmlrptDailyWorkEntryEmployeeWise = new ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise>(
+                ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise> objdbmlrptDailyWorkEntryEmployeeWise = new ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise>(
                     ds.Tables["DailyWorkEntryReport"].AsEnumerable()
                     .Select(dRow => { return ConvertTableToListNew<dbmlrptDailyWorkEntryEmployeeWise>(dRow); })
                     );
                 objreturndbmlrptDailyWorkEntryEmployeeWise.objdbmlStatus.StatusId = 1;
-                objreturndbmlrptDailyWorkEntryEmployeeWise.objdbmlrptDailyWorkEntryEmployeeWise = objreturndbmlrptDailyWorkEntryEmployeeWise;
+                objreturndbmlrptDailyWorkEntryEmployeeWise.objdbmlrptDailyWorkEntryEmployeeWise = objdbmlrptDailyWorkEntryEmployeeWise;
             }
             catch (Exception ex)
             {
@@ -1303,12 +1303,12 @@ namespace WcfDailyWorkEntry
                 cmd = dbCommon.GetStoredProcCommand("Transaction.DailyWorkEntryGetByEmployeeIdInTime", EmployeeId, InDateTime);
                 dbCommon.LoadDataSet(cmd, ds, "DailyWorkEntryReport");
 
-                ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise> objreturndbmlrptDailyWorkEntryEmployeeWise = new ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise>(
+                ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise> objdbmlrptDailyWorkEntryEmployeeWise = new ObservableCollection<dbmlrptDailyWorkEntryEmployeeWise>(
                     ds.Tables["DailyWorkEntryReport"].AsEnumerable()
                     .Select(dRow => { return ConvertTableToListNew<dbmlrptDailyWorkEntryEmployeeWise>(dRow); })
                     );
                 objreturndbmlrptDailyWorkEntryEmployeeWise.objdbmlStatus.StatusId = 1;
-                objreturndbmlrptDailyWorkEntryEmployeeWise.objdbmlrptDailyWorkEntryEmployeeWise = objreturndbmlrptDailyWorkEntryEmployeeWise;
+                objreturndbmlrptDailyWorkEntryEmployeeWise.objdbmlrptDailyWorkEntryEmployeeWise = objdbmlrptDailyWorkEntryEmployeeWise;
             }
             catch (Exception ex)
             {
