@@ -11,6 +11,9 @@ RUN="$ROOT/.run"
 SITE="$ROOT/src/WcfDailyWorkEntry"
 SQL="mariadb --protocol=socket --socket=$RUN/mysqld.sock -uroot"
 mkdir -p "$RUN"
+[ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
+[ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
+sleep 1
 
 if ! mariadb-admin --protocol=socket --socket="$RUN/mysqld.sock" -uroot ping >/dev/null 2>&1; then
   [ -d "$RUN/mysql" ] || mariadb-install-db --user=root --datadir="$RUN/mysql" >"$RUN/mariadb-install.log" 2>&1
@@ -30,9 +33,6 @@ fi
 
 dotnet build "$SITE/WcfDailyWorkEntry.csproj" -nologo -v q
 
-[ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
-[ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
-sleep 1
 fastcgi-mono-server4 --applications=/:"$SITE" --socket=tcp:127.0.0.1:$FASTCGI_PORT >"$RUN/fastcgi.log" 2>&1 &
 echo $! >"$RUN/fastcgi.pid"
 sed -e "s|@RUN@|$RUN|g" -e "s|@SITE@|$SITE|g" -e "s|@HTTP_PORT@|$HTTP_PORT|g" -e "s|@FASTCGI_PORT@|$FASTCGI_PORT|g" \

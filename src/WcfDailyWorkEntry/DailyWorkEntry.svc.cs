@@ -362,6 +362,7 @@ namespace WcfDailyWorkEntry
                                 int idOut = (int)dbCommon.GetParameterValue(cmd, "@IdOut");
                             }
                             trans.Commit();
+                            con.Close();
                           
                             objreturndbmlEmployeeView.objdbmlDailyWorkEntry = DailyWorkEntryGetByEmpIdDate(
                                 objdbmlEmployeeLoginView.ElementAt(0).EmployeeId, Convert.ToDateTime(objdbmlEmployeeLoginView.ElementAt(0).Date), secuinfo);
@@ -628,6 +629,7 @@ namespace WcfDailyWorkEntry
                 }
                 dbCommon.ExecuteNonQuery(cmd, trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlEmployee = EmployeeGetAll(secuinfo);
                 objreturndbmlEmployee.objdbmlStatus.StatusId = 1;
             }
@@ -685,6 +687,7 @@ namespace WcfDailyWorkEntry
                 }
                 dbCommon.ExecuteNonQuery(cmd, trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlEmployee = EmployeeGetAll(secuinfo);
                 objreturndbmlEmployee.objdbmlStatus.StatusId = 1;
             }
@@ -837,6 +840,7 @@ namespace WcfDailyWorkEntry
                     IDOut = (int)dbCommon.GetParameterValue(cmd, "@IdOut");
                 }
                 trans.Commit();
+                con.Close();
                 MainDataClassesDataContext maindb = new MainDataClassesDataContext(GF.StrSetConnection(secuinfo));
                 objreturndbmlDailyWorkEntryDetailView.objdbmlDailyWorkEntryDetailView =
                     new ObservableCollection<dbmlDailyWorkEntryDetailView>(maindb.dbmlDailyWorkEntryDetailViews.
@@ -889,6 +893,7 @@ namespace WcfDailyWorkEntry
                     dbCommon.ExecuteNonQuery(cmd,trans);
                 }
                 trans.Commit();
+                con.Close();
                 MainDataClassesDataContext maindb = new MainDataClassesDataContext(GF.StrSetConnection(secuinfo));
                 objreturndbmlDailyWorkEntryDetailView.objdbmlDailyWorkEntryDetailView =
                     new ObservableCollection<dbmlDailyWorkEntryDetailView>(maindb.dbmlDailyWorkEntryDetailViews.
@@ -950,6 +955,7 @@ namespace WcfDailyWorkEntry
                     dbCommon.ExecuteNonQuery(cmd,trans);
                 }
                 trans.Commit();
+                con.Close();
                 objreturndbmlDailyWorkEntryDetailView.objdbmlDailyWorkEntryDetailView =
                     new ObservableCollection<dbmlDailyWorkEntryDetailView>(maindb.dbmlDailyWorkEntryDetailViews.
                     Where(a => a.DailyWorkEntryDetailId == intDailyWorkEntryDetail));
@@ -1043,6 +1049,7 @@ namespace WcfDailyWorkEntry
                     dbCommon.ExecuteNonQuery(cmd,trans);
                 }
                 trans.Commit();
+                con.Close();
                 MainDataClassesDataContext maindb = new MainDataClassesDataContext(GF.StrSetConnection(secuinfo));
                 objreturndbmlDailyWorkEntry.objdbmlDailyWorkEntry = new ObservableCollection<dbmlDailyWorkEntry>(maindb.dbmlDailyWorkEntries.
                     Where(a=>a.DailyWorkEntryId==intDailyWorkEntryId));
@@ -1093,6 +1100,7 @@ namespace WcfDailyWorkEntry
                     IDOut = (int)dbCommon.GetParameterValue(cmd, "@IdOut");
                 }
                 trans.Commit();
+                con.Close();
                 MainDataClassesDataContext maindb = new MainDataClassesDataContext(GF.StrSetConnection(secuinfo));
                 objreturndbmlDailyWorkEntry.objdbmlDailyWorkEntry= new ObservableCollection<dbmlDailyWorkEntry>(maindb.dbmlDailyWorkEntries.
                     Where(a=>a.DailyWorkEntryId==IDOut));
@@ -1558,6 +1566,7 @@ namespace WcfDailyWorkEntry
                     
                     
                      trans.Commit();
+                     con.Close();
                      objreturndbmlDailyThumbEntryView.objdbmlStatus.StatusId = 1;
                      objreturndbmlDailyThumbEntryView=DailyThumbEntryGetByEntryDate(ImportDate,secuinfo);
                  }
@@ -1599,6 +1608,7 @@ namespace WcfDailyWorkEntry
                 dbCommon.AddInParameter(cmd, "AttendanceTypePropId", DbType.Int32, AttendanceTypePropId);
                 dbCommon.ExecuteNonQuery(cmd,trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlDailyThumbEntryView.objdbmlStatus.StatusId = 1;
                 objreturndbmlDailyThumbEntryView = DailyThumbEntryGetByEntryDate(EntryDate, secuinfo);
             }
@@ -1696,6 +1706,7 @@ namespace WcfDailyWorkEntry
                 }
                 dbCommon.ExecuteNonQuery(cmd,trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 1;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.Status = "Successful";
             }
@@ -1726,6 +1737,7 @@ namespace WcfDailyWorkEntry
                 dbCommon.AddInParameter(cmd, "Month", DbType.Int32, Month);
                 dbCommon.ExecuteNonQuery(cmd,trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 1;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.Status = "Successful";
             }
@@ -1756,6 +1768,7 @@ namespace WcfDailyWorkEntry
                 dbCommon.AddInParameter(cmd, "Month", DbType.Int32, Month);
                 dbCommon.ExecuteNonQuery(cmd,trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 1;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.Status = "Successful";
             }
@@ -1833,6 +1846,7 @@ namespace WcfDailyWorkEntry
                 }
                 dbCommon.ExecuteNonQuery(cmd, trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlHoliday.objdbmlStatus.StatusId = 1;
                 objreturndbmlHoliday.objdbmlStatus.Status = "Successful";
             }
@@ -1880,6 +1894,7 @@ namespace WcfDailyWorkEntry
                 }
                 dbCommon.ExecuteNonQuery(cmd,trans);
                 trans.Commit();
+                con.Close();
                 objreturndbmlHoliday.objdbmlStatus.StatusId = 1;
                 objreturndbmlHoliday.objdbmlStatus.Status = "Successful";
             }
