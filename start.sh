@@ -21,7 +21,7 @@ if ! mariadb-admin --protocol=socket --socket="$RUN/mysqld.sock" -uroot ping >/d
     --bind-address=127.0.0.1 --port=3306 --skip-name-resolve \
     --sql-mode=MSSQL,STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_ENGINE_SUBSTITUTION \
     >"$RUN/mariadb.log" 2>&1 &
-  until mariadb-admin --protocol=socket --socket="$RUN/mysqld.sock" -uroot ping >/dev/null 2>&1; do sleep 1; done
+  for _ in $(seq 60); do mariadb-admin --protocol=socket --socket="$RUN/mysqld.sock" -uroot ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 
 if [ "${1:-}" = "--fresh" ]; then
@@ -40,5 +40,6 @@ sed -e "s|@RUN@|$RUN|g" -e "s|@SITE@|$SITE|g" -e "s|@HTTP_PORT@|$HTTP_PORT|g" -e
 nginx -c "$RUN/nginx.conf"
 
 URL="http://127.0.0.1:$HTTP_PORT/DailyWorkEntry.svc"
-until curl -sf "$URL?wsdl" >/dev/null; do sleep 1; done
+for _ in $(seq 120); do curl -sf "$URL?wsdl" >/dev/null && break; sleep 1; done
+curl -sf "$URL?wsdl" >/dev/null
 echo "Service: $URL"

@@ -9,12 +9,12 @@ using Xunit;
 
 namespace WcfDailyWorkEntry.Tests
 {
-    // Calls the hosted service over HTTP the way the desktop client does; start.sh starts it.
+    // Calls the hosted service over HTTP the way the desktop client does; start.sh starts it on HTTP_PORT.
     public static class Service
     {
         private static readonly ChannelFactory<IDailyWorkEntryService> Factory = new ChannelFactory<IDailyWorkEntryService>(
             new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue },
-            Environment.GetEnvironmentVariable("SERVICE_URL") ?? "http://127.0.0.1:8080/DailyWorkEntry.svc");
+            "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("HTTP_PORT") ?? "8080") + "/DailyWorkEntry.svc");
 
         public static readonly IDailyWorkEntryService Client = Factory.CreateChannel();
 
