@@ -7,8 +7,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 
     public class SqlDatabase : Database
     {
+        // AutoEnlist=false: the service uses its own transactions only, and the WCF host leaves an
+        // ambient System.Transactions transaction open on the thread that opened it.
         public SqlDatabase(string connectionString)
-            : base(connectionString, MySqlConnectorFactory.Instance)
+            : base(new MySqlConnectionStringBuilder(connectionString) { AutoEnlist = false }.ConnectionString, MySqlConnectorFactory.Instance)
         {
         }
 

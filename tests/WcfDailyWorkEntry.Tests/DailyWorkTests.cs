@@ -54,6 +54,17 @@ namespace WcfDailyWorkEntry.Tests
         }
 
         [Fact]
+        public void DailyWorkEntryInsertSucceedsOnEveryCallInARow()
+        {
+            dbmlEmployeeView employee = AddEmployee();
+
+            for (int day = 0; day < 20; day++)
+            {
+                NewEntry(employee.EmployeeId, Day.AddDays(day).AddHours(9));
+            }
+        }
+
+        [Fact]
         public void DailyWorkEntryEditUpdatesTheEntryButNotItsEmployee()
         {
             dbmlEmployeeView employee = AddEmployee();
