@@ -7,10 +7,8 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data.Sql
 
     public class SqlDatabase : Database
     {
-        // AutoEnlist=false: the service uses its own transactions only, and the WCF host leaves an
-        // ambient System.Transactions transaction open on the thread that opened it.
         public SqlDatabase(string connectionString)
-            : base(new MySqlConnectionStringBuilder(connectionString) { AutoEnlist = false }.ConnectionString, MySqlConnectorFactory.Instance)
+            : base(connectionString, MySqlConnectorFactory.Instance)
         {
         }
 

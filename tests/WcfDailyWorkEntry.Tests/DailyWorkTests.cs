@@ -1,6 +1,8 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Net;
+using System.ServiceModel;
 using Xunit;
 using static WcfDailyWorkEntry.Tests.Service;
 
@@ -54,13 +56,19 @@ namespace WcfDailyWorkEntry.Tests
         }
 
         [Fact]
-        public void DailyWorkEntryInsertSucceedsOnEveryCallInARow()
+        public void DailyWorkEntryDetailEndTimeEditAnswersTheNewEndTimeOnEveryCallAfterTheWsdlIsRead()
         {
-            dbmlEmployeeView employee = AddEmployee();
+            new WebClient().DownloadString(((IClientChannel)Client).RemoteAddress.Uri + "?wsdl");
+            var (clientId, projectId) = NewProject(Unique("Client"), "Web");
+            int entryId = NewEntry(AddEmployee().EmployeeId, Day.AddHours(9)).DailyWorkEntryId;
 
-            for (int day = 0; day < 20; day++)
+            for (int minute = 1; minute <= 20; minute++)
             {
-                NewEntry(employee.EmployeeId, Day.AddDays(day).AddHours(9));
+                dbmlDailyWorkEntryDetailView task = NewTask(entryId, clientId, projectId, "Coding", Day.AddHours(9));
+
+                returndbmlDailyWorkEntryDetailView result = Client.DailyWorkEntryDetailEndTimeEdit(task.DailyWorkEntryDetailId, Day.AddHours(10).AddMinutes(minute), SecuInfo);
+
+                Assert.Equal(Day.AddHours(10).AddMinutes(minute), result.objdbmlDailyWorkEntryDetailView.Single().ToTime);
             }
         }
 
