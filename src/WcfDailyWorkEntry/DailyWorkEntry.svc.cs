@@ -135,6 +135,8 @@ namespace WcfDailyWorkEntry
                     SendDataType = DbType.Boolean;
                 else if (PropInfoCol.PropertyType.ToString().Contains("Char") || PropInfoCol.PropertyType.ToString().Contains("char"))
                     SendDataType = DbType.String;
+                else if (PropInfoCol.PropertyType.ToString().Contains("DateTime"))
+                    SendDataType = DbType.DateTime;
                 else if (PropInfoCol.PropertyType.ToString().Contains("Time"))
                     SendDataType = DbType.Time;
                 else
@@ -382,10 +384,12 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                if (trans != null)
+                if (trans != null && trans.Connection != null)
                 {
                     trans.Rollback();
                 }
+                if (con != null)
+                    con.Close();
                 objreturndbmlEmployeeView.objdbmlStatus.StatusId = 99;
                 objreturndbmlEmployeeView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -592,7 +596,7 @@ namespace WcfDailyWorkEntry
 
                 cmd = dbCommon.GetStoredProcCommand("[Master].[EmployeeInsert]");
 
-                string strHasspwd = Cryptographer.CreateHash("eDailyWorkEntry", "123");
+                string strHasspwd = Cryptographer.CreateHash("eDailyWorkEntry", System.Configuration.ConfigurationManager.AppSettings["NewEmployeePassword"]);
                 foreach (var PropInfoCol in objdbmlEmployeeView.GetType().GetProperties())
                 {
                     string strcolname = PropInfoCol.Name;
@@ -635,7 +639,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlEmployee.objdbmlStatus.StatusId = 99;
                 objreturndbmlEmployee.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -693,7 +700,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlEmployee.objdbmlStatus.StatusId = 99;
                 objreturndbmlEmployee.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -723,7 +733,8 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
                 objreturndbmlEmployee.objdbmlStatus.StatusId = 99;
                 objreturndbmlEmployee.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -849,7 +860,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlDailyWorkEntryDetailView.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyWorkEntryDetailView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -902,7 +916,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlDailyWorkEntryDetailView.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyWorkEntryDetailView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -963,7 +980,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlDailyWorkEntryDetailView.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyWorkEntryDetailView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1004,7 +1024,8 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
                 objreturndbmlStatus.objdbmlStatus.StatusId = 99;
                 objreturndbmlStatus.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1057,7 +1078,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlDailyWorkEntry.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyWorkEntry.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1108,7 +1132,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlDailyWorkEntry.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyWorkEntry.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1237,7 +1264,8 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
                 objreturndbmlDailyWorkEntry.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyWorkEntry.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1455,6 +1483,8 @@ namespace WcfDailyWorkEntry
             try
             {
                  objreturndbmlBaseThumbEntry = GetAttandanceFromDateTodate(ImportDate, ImportDate);
+                 if (objreturndbmlBaseThumbEntry.objdbmlStatus.StatusId == 99)
+                     throw new Exception(objreturndbmlBaseThumbEntry.objdbmlStatus.Status);
                  if (objreturndbmlBaseThumbEntry.objdbmlBaseThumbEntry.Count > 0)
                  {
                      Database dbCommon = new SqlDatabase(GF.StrSetConnection(secuinfo));
@@ -1578,7 +1608,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlDailyThumbEntryView.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyThumbEntryView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1614,7 +1647,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlDailyThumbEntryView.objdbmlStatus.StatusId = 99;
                 objreturndbmlDailyThumbEntryView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1712,7 +1748,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 99;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1743,7 +1782,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 99;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1774,7 +1816,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 99;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1852,7 +1897,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlHoliday.objdbmlStatus.StatusId = 99;
                 objreturndbmlHoliday.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1900,7 +1948,10 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
+                if (con != null)
+                    con.Close();
                 objreturndbmlHoliday.objdbmlStatus.StatusId = 99;
                 objreturndbmlHoliday.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
@@ -1931,7 +1982,8 @@ namespace WcfDailyWorkEntry
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
                 objreturndbmlHoliday.objdbmlStatus.StatusId = 99;
                 objreturndbmlHoliday.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }

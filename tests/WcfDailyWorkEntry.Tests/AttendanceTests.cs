@@ -104,6 +104,22 @@ namespace WcfDailyWorkEntry.Tests
         }
 
         [Fact]
+        public void DailyThumbEntryImportAnswersStatus99WhenTheDatabaseRefusesTheLogin()
+        {
+            Punch(AddThumbEmployee(), "2031-06-24 09:00");
+            SecurityInfo refused = new SecurityInfo
+            {
+                DatabaseServer = SecuInfo.DatabaseServer, DatabaseName = SecuInfo.DatabaseName, UserDBName = SecuInfo.UserDBName, DBPassword = "wrong", UserId = 1
+            };
+
+            returndbmlDailyThumbEntryView result = Client.DailyThumbEntryImport("2031-06-24", "IMPORT", refused);
+
+            Assert.Equal(99, result.objdbmlStatus.StatusId);
+            Assert.Contains("Access denied", result.objdbmlStatus.Status);
+            Assert.Equal(0, Client.DailyThumbEntryCountCheckGetByEntryDate("2031-06-24", SecuInfo).CountCheck);
+        }
+
+        [Fact]
         public void DailyThumbEntryCountCheckGetByEntryDateCountsTheDaysEntries()
         {
             Punch(AddThumbEmployee(), "2031-06-05 09:00");
