@@ -473,7 +473,7 @@ namespace WcfDailyWorkEntry
 
         public returndbmlProperty PropertyGetByPropertyTypeId(int PropertyTypeId, SecurityInfo secuinfo)
         {
-            returndbmlProperty objreturndbmlPropertyView = new returndbmlProperty();
+            returndbmlProperty objreturndbmlProperty = new returndbmlProperty();
             try
             {
                 Database dbCommon = new SqlDatabase(GF.StrSetConnection(secuinfo));
@@ -483,20 +483,20 @@ namespace WcfDailyWorkEntry
                 cmd = dbCommon.GetStoredProcCommand("[Master].[PropertyGetByPropertyTypeId]", PropertyTypeId);
                 dbCommon.LoadDataSet(cmd, ds, "Property");
 
-                ObservableCollection<dbmlProperty> objdbmlPropertyView = new ObservableCollection<dbmlProperty>(
+                ObservableCollection<dbmlProperty> objdbmlProperty = new ObservableCollection<dbmlProperty>(
                     ds.Tables["Property"].AsEnumerable()
                     .Select(dRow => { return ConvertTableToListNew<dbmlProperty>(dRow); })
                     );
 
-                objreturndbmlPropertyView.objdbmlProperty = objdbmlPropertyView;
-                objreturndbmlPropertyView.objdbmlStatus.StatusId = 1;
+                objreturndbmlProperty.objdbmlProperty = objdbmlProperty;
+                objreturndbmlProperty.objdbmlStatus.StatusId = 1;
             }
             catch (Exception ex)
             {
-                objreturndbmlPropertyView.objdbmlStatus.StatusId = 99;
-                objreturndbmlPropertyView.objdbmlStatus.Status = ex.Message + ex.StackTrace;
+                objreturndbmlProperty.objdbmlStatus.StatusId = 99;
+                objreturndbmlProperty.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
-            return objreturndbmlPropertyView;
+            return objreturndbmlProperty;
         }
 
         public returndbmlEmployee EmployeeGetAll(SecurityInfo secuinfo)
@@ -1230,7 +1230,7 @@ namespace WcfDailyWorkEntry
         }
     public returndbmlStatus DailyWorkEntryDelete(int intDailyWorkEntryId, SecurityInfo secuinfo)
         {
-            returndbmlStatus objreturndbmlDailyWorkEntry = new returndbmlStatus();
+            returndbmlStatus objreturndbmlStatus = new returndbmlStatus();
             try
             {
                 Database dbCommon = new SqlDatabase(GF.StrSetConnection(secuinfo));
@@ -1259,21 +1259,21 @@ namespace WcfDailyWorkEntry
                 cmd = dbCommon.GetStoredProcCommand("[Transaction].[DailyWorkEntryDelete]", intDailyWorkEntryId);
                 dbCommon.ExecuteNonQuery(cmd,trans);
                 trans.Commit();
-                objreturndbmlDailyWorkEntry.objdbmlStatus.StatusId = 1;
-                objreturndbmlDailyWorkEntry.objdbmlStatus.Status = "Successful";
+                objreturndbmlStatus.objdbmlStatus.StatusId = 1;
+                objreturndbmlStatus.objdbmlStatus.Status = "Successful";
             }
             catch (Exception ex)
             {
                 if (trans != null && trans.Connection != null)
                     trans.Rollback();
-                objreturndbmlDailyWorkEntry.objdbmlStatus.StatusId = 99;
-                objreturndbmlDailyWorkEntry.objdbmlStatus.Status = ex.Message + ex.StackTrace;
+                objreturndbmlStatus.objdbmlStatus.StatusId = 99;
+                objreturndbmlStatus.objdbmlStatus.Status = ex.Message + ex.StackTrace;
             }
             finally
             {
                 con.Close();
             }
-            return objreturndbmlDailyWorkEntry;
+            return objreturndbmlStatus;
         }
     public returndbmlrptDailyWorkEntryDetail DailyWorkEntryDetailReport(int EmployeeId, DateTime FromDate, DateTime ToDate, string WorkType, string ClientId, string ProjectId, SecurityInfo secuinfo)
         {
@@ -1673,12 +1673,12 @@ namespace WcfDailyWorkEntry
                 cmd = dbCommon.GetStoredProcCommand("[Transaction].[AttendanceRegisterGetByMonth]", MonthDate);
                 dbCommon.LoadDataSet(cmd, ds, "AttendanceRegisterView");
 
-                ObservableCollection<dbmlAttendanceRegisterView> objdbmlHolidayView = new ObservableCollection<dbmlAttendanceRegisterView>(
+                ObservableCollection<dbmlAttendanceRegisterView> objdbmlAttendanceRegisterView = new ObservableCollection<dbmlAttendanceRegisterView>(
                     ds.Tables["AttendanceRegisterView"].AsEnumerable()
                     .Select(dRow => { return ConvertTableToListNew<dbmlAttendanceRegisterView>(dRow); })
                     );
 
-                objreturndbmlAttendanceRegisterView.objdbmlAttendanceRegisterView = objdbmlHolidayView;
+                objreturndbmlAttendanceRegisterView.objdbmlAttendanceRegisterView = objdbmlAttendanceRegisterView;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 1;
             }
             catch (Exception ex)
@@ -1701,12 +1701,12 @@ namespace WcfDailyWorkEntry
                 cmd = dbCommon.GetStoredProcCommand("[Transaction].[AttendanceRegisterGetByMonthEmployeeId]", MonthDate,EmployeeId);
                 dbCommon.LoadDataSet(cmd, ds, "AttendanceRegisterView");
 
-                ObservableCollection<dbmlAttendanceRegisterView> objdbmlHolidayView = new ObservableCollection<dbmlAttendanceRegisterView>(
+                ObservableCollection<dbmlAttendanceRegisterView> objdbmlAttendanceRegisterView = new ObservableCollection<dbmlAttendanceRegisterView>(
                     ds.Tables["AttendanceRegisterView"].AsEnumerable()
                     .Select(dRow => { return ConvertTableToListNew<dbmlAttendanceRegisterView>(dRow); })
                     );
 
-                objreturndbmlAttendanceRegisterView.objdbmlAttendanceRegisterView = objdbmlHolidayView;
+                objreturndbmlAttendanceRegisterView.objdbmlAttendanceRegisterView = objdbmlAttendanceRegisterView;
                 objreturndbmlAttendanceRegisterView.objdbmlStatus.StatusId = 1;
             }
             catch (Exception ex)
